@@ -44,14 +44,15 @@ public class Interaction : MonoBehaviour {
 	}
 	// wait a little so that we actually see something happening...
 	IEnumerator InteractionDelay(float delay) {
+		Transform target = hit.transform;
 		float t = 0;
 		while(t<delay) {
 			yield return null;
 			t += Time.deltaTime;
 		}
 
-		// hit is read when the delay ends, so it holds the latest raycast, not the press-time one.
-		IWatchable<Interaction> activate = hit.transform.GetComponent (typeof(IWatchable<Interaction>)) as IWatchable<Interaction>;
+		// target is the one hit at the press, not the latest raycast.
+		IWatchable<Interaction> activate = target.GetComponent (typeof(IWatchable<Interaction>)) as IWatchable<Interaction>;
 		if (activate != null) {
 			activate.interact (this);
 		}

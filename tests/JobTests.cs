@@ -35,6 +35,7 @@ public class JobTests {
 	public void Fire2AtTheDoorTeleportsTheRigAfterTheDelay() {
 		var camera = Program.BuildGame();
 		Engine.Frame("Fire2");
+		camera.forward = new(1, 0, 0);
 		Engine.Frame();
 		Engine.Frame();
 		Assert.Equal(default, camera.position);
