@@ -1,8 +1,8 @@
-/// <typeparam name="Interaction">The Interaction data structure</typeparam>
-public interface IWatchable<Interaction>
+/// <typeparam name="TInteraction">The Interaction data structure</typeparam>
+public interface IWatchable<TInteraction>
 {
   /// <summary>
-  /// Interaction is unconstrained, so a reference-type argument may arrive as null.
+  /// TInteraction is unconstrained, so a reference-type argument may arrive as null.
   /// </summary>
-  void interact(Interaction i);
+  void interact(TInteraction i);
 }
